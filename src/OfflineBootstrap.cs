@@ -35,9 +35,8 @@ public static class OfflineBootstrap
             {
                 try { File.Delete(Path.Combine(root, name)); } catch { }
             }
-            // Directory.Delete fails on a non-empty folder, so any extra files leave it in place
-            // silently.
-            try { Directory.Delete(root); } catch { }
+            // The folder is this run's own, so it goes whole, with any files the setup wrote there.
+            try { Directory.Delete(root, true); } catch { }
         }
         catch (Exception ex) { MessageBox.Show("无法启动安装程序：" + ex.Message, "轻译安装"); }
     }
